@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.IO;
 using System.Text;
 
 namespace ChannelCodingFormApp
@@ -228,9 +229,40 @@ namespace ChannelCodingFormApp
             return diff;
         }
 
+        /// <summary>
+        /// Sends one random information sequence of 100 bits through the channel with 0 to 20
+        /// errors, decodes it each time and writes one line "errors;bitErrors" a count to the file.
+        /// </summary>
+        /// <param name="simulationPath">File to write.</param>
         public void simulate(String simulationPath) 
         {
+            Random ran = new Random();
+            StringBuilder information = new StringBuilder("");
+            for (int i = 0; i < 100; i++)
+            {
+                information.Append(ran.Next(2));
+            }
+            String encoded = encode(information.ToString());
 
+            StringBuilder result = new StringBuilder("");
+            for (int errors = 0; errors <= 20; errors++)
+            {
+                String received;
+                if (quantization)
+                {
+                    received = ErrorsAndNoise.addRandomErrorsToQuantization(quantizationString(BitArrayUtil.stringToBitArray(encoded)), errors);
+                }
+                else
+                {
+                    received = ErrorsAndNoise.addRandomErrors(encoded, errors);
+                }
+
+                int bitErrors = BitArrayUtil.hammingDistance(BitArrayUtil.stringToBitArray(information.ToString()),
+                        BitArrayUtil.stringToBitArray(decode(received)));
+                result.Append(errors + ";" + bitErrors + "\n");
+            }
+
+            File.WriteAllText(simulationPath, result.ToString());
         }
 
         /// <summary>

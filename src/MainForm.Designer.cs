@@ -59,6 +59,9 @@ namespace ChannelCodingFormApp
             this.textBoxDecoded = new System.Windows.Forms.TextBox();
             this.labelDecodedText = new System.Windows.Forms.Label();
             this.textBoxDecodedText = new System.Windows.Forms.TextBox();
+            this.labelSimulationPath = new System.Windows.Forms.Label();
+            this.textBoxSimulationPath = new System.Windows.Forms.TextBox();
+            this.buttonSimulate = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownErrors)).BeginInit();
             this.SuspendLayout();
             // 
@@ -331,11 +334,37 @@ namespace ChannelCodingFormApp
             this.textBoxDecodedText.Size = new System.Drawing.Size(420, 20);
             this.textBoxDecodedText.TabIndex = 30;
             // 
+            // labelSimulationPath
+            // 
+            this.labelSimulationPath.AutoSize = true;
+            this.labelSimulationPath.Location = new System.Drawing.Point(12, 633);
+            this.labelSimulationPath.Name = "labelSimulationPath";
+            this.labelSimulationPath.TabIndex = 31;
+            this.labelSimulationPath.Text = "Simulation file";
+            // 
+            // textBoxSimulationPath
+            // 
+            this.textBoxSimulationPath.Location = new System.Drawing.Point(140, 630);
+            this.textBoxSimulationPath.Name = "textBoxSimulationPath";
+            this.textBoxSimulationPath.Size = new System.Drawing.Size(420, 20);
+            this.textBoxSimulationPath.TabIndex = 32;
+            this.textBoxSimulationPath.Text = "simulation.txt";
+            // 
+            // buttonSimulate
+            // 
+            this.buttonSimulate.Location = new System.Drawing.Point(570, 628);
+            this.buttonSimulate.Name = "buttonSimulate";
+            this.buttonSimulate.Size = new System.Drawing.Size(100, 25);
+            this.buttonSimulate.TabIndex = 33;
+            this.buttonSimulate.Text = "Simulate";
+            this.buttonSimulate.UseVisualStyleBackColor = true;
+            this.buttonSimulate.Click += new System.EventHandler(this.buttonSimulate_Click);
+            // 
             // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(792, 632);
+            this.ClientSize = new System.Drawing.Size(792, 662);
             this.Controls.Add(this.labelGenerator);
             this.Controls.Add(this.textBoxGenerator);
             this.Controls.Add(this.checkBoxTermination);
@@ -367,6 +396,9 @@ namespace ChannelCodingFormApp
             this.Controls.Add(this.textBoxDecoded);
             this.Controls.Add(this.labelDecodedText);
             this.Controls.Add(this.textBoxDecodedText);
+            this.Controls.Add(this.labelSimulationPath);
+            this.Controls.Add(this.textBoxSimulationPath);
+            this.Controls.Add(this.buttonSimulate);
             this.Name = "MainForm";
             this.Text = "Channel coding";
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownErrors)).EndInit();
@@ -408,5 +440,8 @@ namespace ChannelCodingFormApp
         private System.Windows.Forms.TextBox textBoxDecoded;
         private System.Windows.Forms.Label labelDecodedText;
         private System.Windows.Forms.TextBox textBoxDecodedText;
+        private System.Windows.Forms.Label labelSimulationPath;
+        private System.Windows.Forms.TextBox textBoxSimulationPath;
+        private System.Windows.Forms.Button buttonSimulate;
     }
 }

@@ -84,5 +84,11 @@ namespace ChannelCodingFormApp
             textBoxDecoded.Text = controller.decode(quantization ? textBoxReceivedQuantized.Text : textBoxReceived.Text);
             textBoxDecodedText.Text = controller.getBinaryToChar(textBoxDecoded.Text);
         }
+
+        private void buttonSimulate_Click(object sender, EventArgs e)
+        {
+            controller.simulate(textBoxSimulationPath.Text);
+            new AnalysisForm(textBoxSimulationPath.Text).Show();
+        }
     }
 }

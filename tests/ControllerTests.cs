@@ -106,5 +106,23 @@ namespace ChannelCodingFormApp.Tests
 
             Assert.Equal(helloWorld, controller.decode(controller.quantizationString(BitArrayUtil.stringToBitArray(received))));
         }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void simulateWritesBitErrorsForEachNumberOfChannelErrors(bool quantization)
+        {
+            String simulationPath = System.IO.Path.GetTempFileName();
+            setUp(quantization, "111", "101").simulate(simulationPath);
+
+            String[] lines = System.IO.File.ReadAllLines(simulationPath);
+            System.IO.File.Delete(simulationPath);
+            Assert.Equal(21, lines.Length);
+            Assert.Equal("0;0", lines[0]);
+            for (int i = 0; i < lines.Length; i++)
+            {
+                Assert.StartsWith(i + ";", lines[i]);
+            }
+        }
     }
 }
