@@ -243,6 +243,7 @@ namespace ChannelCodingFormApp
                 information.Append(ran.Next(2));
             }
             String encoded = encode(information.ToString());
+            BitArray informationBits = BitArrayUtil.stringToBitArray(information.ToString());
 
             StringBuilder result = new StringBuilder("");
             for (int errors = 0; errors <= 20; errors++)
@@ -257,8 +258,7 @@ namespace ChannelCodingFormApp
                     received = ErrorsAndNoise.addRandomErrors(encoded, errors);
                 }
 
-                int bitErrors = BitArrayUtil.hammingDistance(BitArrayUtil.stringToBitArray(information.ToString()),
-                        BitArrayUtil.stringToBitArray(decode(received)));
+                int bitErrors = BitArrayUtil.hammingDistance(informationBits, BitArrayUtil.stringToBitArray(decode(received)));
                 result.Append(errors + ";" + bitErrors + "\n");
             }
 
