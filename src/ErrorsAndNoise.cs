@@ -18,16 +18,15 @@ namespace ChannelCodingFormApp
             String[] lowerLevel = { "-2", "-1" };
             System.Collections.ArrayList numbers = new System.Collections.ArrayList(noiseLevel);
             Random ran = new Random();
-            // Random.Next has an exclusive upper bound, so the last token is never picked.
-            int nextError = ran.Next(0, oldArrgumentsArray.Length - 1);
+            int nextError = ran.Next(0, oldArrgumentsArray.Length);
             // The first pick is only recorded so that it is excluded later; it is never modified.
             numbers.Add(nextError);
-            for (int i = 0; i < noiseLevel; i++)
+            for (int i = 0; i < noiseLevel && numbers.Count < oldArrgumentsArray.Length; i++)
             {
-                nextError = ran.Next(0, oldArrgumentsArray.Length - 1);
+                nextError = ran.Next(0, oldArrgumentsArray.Length);
                 while (numbers.Contains(nextError))
                 {
-                    nextError = ran.Next(0, oldArrgumentsArray.Length - 1);
+                    nextError = ran.Next(0, oldArrgumentsArray.Length);
                 }
                 numbers.Add(nextError);
                 if (oldArrgumentsArray[nextError] == "2")
@@ -59,14 +58,14 @@ namespace ChannelCodingFormApp
             char[] oldArray = notquant.ToCharArray();
             Random ran = new Random();
             System.Collections.ArrayList numbers = new System.Collections.ArrayList(numberOfErrors);
-            int nextError = ran.Next(0, oldArray.Length - 1);
+            int nextError = ran.Next(0, oldArray.Length);
             numbers.Add(nextError);
-            for (int i = 0; i < numberOfErrors; i++)
+            for (int i = 0; i < numberOfErrors && numbers.Count < oldArray.Length; i++)
             {
-                nextError = ran.Next(0, oldArray.Length - 1);
+                nextError = ran.Next(0, oldArray.Length);
                 while (numbers.Contains(nextError))
                 {
-                    nextError = ran.Next(0, oldArray.Length - 1);
+                    nextError = ran.Next(0, oldArray.Length);
                 }
                 numbers.Add(nextError);
                 if (oldArray[nextError] == '0')
@@ -84,7 +83,7 @@ namespace ChannelCodingFormApp
             String[] q = quant.Split(delimiter);
             String[] higherlevel = { "2", "1" };
             String[] lowerLevel = { "-2", "-1" };
-            for (int i = 1; i <= numberOfErrors; i++)
+            for (int i = 1; i < numbers.Count; i++)
             {
                 // Starts at index 1 because numbers[0] is the seed pick, which was not flipped in
                 // the bit string.
@@ -139,22 +138,22 @@ namespace ChannelCodingFormApp
         }
 
         /// <summary>
-        /// Flips numberOfErrors distinct random bits; the loop never ends if it needs more distinct
-        /// positions than the range provides.
+        /// Flips numberOfErrors distinct random bits, or as many as there are positions besides the
+        /// first pick.
         /// </summary>
         public static String addRandomErrors(String original, int numberOfErrors)
         {
             char[] oldArray = original.ToCharArray();
             Random ran = new Random();
             System.Collections.ArrayList numbers = new System.Collections.ArrayList(numberOfErrors);
-            int nextError = ran.Next(0, oldArray.Length - 1);
+            int nextError = ran.Next(0, oldArray.Length);
             numbers.Add(nextError);
-            for (int i = 0; i < numberOfErrors; i++)
+            for (int i = 0; i < numberOfErrors && numbers.Count < oldArray.Length; i++)
             {
-                nextError = ran.Next(0, oldArray.Length - 1);
+                nextError = ran.Next(0, oldArray.Length);
                 while (numbers.Contains(nextError))
                 {
-                    nextError = ran.Next(0, oldArray.Length - 1);
+                    nextError = ran.Next(0, oldArray.Length);
                 }
                 numbers.Add(nextError);
                 if (oldArray[nextError] == '0')
@@ -184,15 +183,15 @@ namespace ChannelCodingFormApp
             String[] lowerLevel = { "-2", "-1" };
             System.Collections.ArrayList numbers = new System.Collections.ArrayList(numberOfErrors);
             Random ran = new Random();
-            int nextError = ran.Next(0, oldArrgumentsArray.Length - 1);
+            int nextError = ran.Next(0, oldArrgumentsArray.Length);
             numbers.Add(nextError);
-            for (int i = 0; i < numberOfErrors; i++)
+            for (int i = 0; i < numberOfErrors && numbers.Count < oldArrgumentsArray.Length; i++)
             {
-                nextError = ran.Next(0, oldArrgumentsArray.Length - 1);
+                nextError = ran.Next(0, oldArrgumentsArray.Length);
                 Console.WriteLine("nextError " + nextError);
                 while (numbers.Contains(nextError))
                 {
-                    nextError = ran.Next(0, oldArrgumentsArray.Length - 1);
+                    nextError = ran.Next(0, oldArrgumentsArray.Length);
                     Console.WriteLine("nextError " + nextError);
                 }
                 numbers.Add(nextError);

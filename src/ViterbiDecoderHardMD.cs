@@ -37,7 +37,7 @@ namespace ChannelCodingFormApp
             BitArray sequenceNumbers = BitArrayUtil.stringToBitArray(sequence);
             int outLength = transitions[0].zeroOutput.Length;
             BitArray[] splitedSequence = BitArrayUtil.cutBitArray(sequenceNumbers, outLength);
-            int choise = -1;
+            int choise = 0;
             int totalSequenceLength = sequenceNumbers.Length / outLength;
             int statesLength = trellis.getStates().Length;
             BitArray result = new BitArray(totalSequenceLength);

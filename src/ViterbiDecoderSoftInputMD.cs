@@ -37,7 +37,7 @@ namespace ChannelCodingFormApp
             // Splits the levels into groups of outLength, one group per trellis step; a trailing
             // partial group is dropped by the integer division below.
             int[][] splitedSequence = BitArrayUtil.cutIntArray(sequenceNumbers, outLength);
-            int choise = -1;
+            int choise = 0;
             int totalSequenceLength = sequenceNumbers.Length / outLength;
             int statesLength = trellis.getStates().Length;
             BitArray result = new BitArray(totalSequenceLength);

@@ -87,6 +87,10 @@ namespace ChannelCodingFormApp.Tests
             // Noise weakens levels without flipping a sign.
             Assert.Equal(0, controller.calculateDiff2Bit(quantized, ErrorsAndNoise.addRandomNoiseToQuantization(quantized, 10)));
             Assert.Equal(-1, controller.calculateDiff2Bit(quantized, "2 -2"));
+            // Asking for as many errors as there are bits ends, and both strings carry the same errors.
+            String[] all = null;
+            Assert.True(System.Threading.Tasks.Task.Run(() => all = ErrorsAndNoise.addRandomErrorsToBoth(encoded, quantized, encoded.Length)).Wait(10000));
+            Assert.Equal(BitArrayUtil.hammingDistance(BitArrayUtil.stringToBitArray(encoded), BitArrayUtil.stringToBitArray(all[0])), controller.calculateDiff2Bit(quantized, all[1]));
         }
 
         [Fact]
