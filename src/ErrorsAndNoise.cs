@@ -172,8 +172,8 @@ namespace ChannelCodingFormApp
         }
 
         /// <summary>
-        /// Flips the sign of numberOfErrors distinct random levels, picking magnitude 2 or 1 from
-        /// the position parity.
+        /// Flips the sign of numberOfErrors distinct random levels, or of as many as there are
+        /// besides the first pick, picking magnitude 2 or 1 from the position parity.
         /// </summary>
         public static String addRandomErrorsToQuantization(String sequence, int numberOfErrors)
         {
