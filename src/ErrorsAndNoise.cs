@@ -167,8 +167,7 @@ namespace ChannelCodingFormApp
 
             }
 
-            String quantizationErrors = new String(oldArray);
-            return quantizationErrors;
+            return new String(oldArray);
         }
 
         /// <summary>
